@@ -1575,4 +1575,302 @@ namespace GeneXus.Programs {
 
 	}
 
+	public class prcvalidadatos__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		public GeneXus.Data.NTier.ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new GeneXus.Data.NTier.Cursor[] {
+				 new GeneXus.Data.NTier.ForEachCursor(def[0])
+				,new GeneXus.Data.NTier.ForEachCursor(def[1])
+				,new GeneXus.Data.NTier.ForEachCursor(def[2])
+				,new GeneXus.Data.NTier.ForEachCursor(def[3])
+				,new GeneXus.Data.NTier.ForEachCursor(def[4])
+				,new GeneXus.Data.NTier.ForEachCursor(def[5])
+				,new GeneXus.Data.NTier.ForEachCursor(def[6])
+				,new GeneXus.Data.NTier.ForEachCursor(def[7])
+				,new GeneXus.Data.NTier.ForEachCursor(def[8])
+				,new GeneXus.Data.NTier.ForEachCursor(def[9])
+				,new GeneXus.Data.NTier.ForEachCursor(def[10])
+			};
+		}
+
+		private static GeneXus.Data.NTier.CursorDef[] def;
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP001A2;
+				prmP001A2 = new Object[] {
+				new Object[] {"@AV15EmpresaId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@AV16FEFechaAlta",System.Data.SqlDbType.DateTime,8,5} ,
+				new Object[] {"@AV8FECabId",System.Data.SqlDbType.BigInt,12,0}
+				};
+				Object[] prmP001A3;
+				prmP001A3 = new Object[] {
+				new Object[] {"@EmpresaId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@FEFechaAlta",System.Data.SqlDbType.DateTime,8,5} ,
+				new Object[] {"@FECabId",System.Data.SqlDbType.BigInt,12,0}
+				};
+				Object[] prmP001A6;
+				prmP001A6 = new Object[] {
+				new Object[] {"@EmpresaId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@FEFechaAlta",System.Data.SqlDbType.DateTime,8,5} ,
+				new Object[] {"@FECabId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@AV20TOTCodRET",System.Data.SqlDbType.VarChar,8,0}
+				};
+				Object[] prmP001A9;
+				prmP001A9 = new Object[] {
+				new Object[] {"@EmpresaId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@FEFechaAlta",System.Data.SqlDbType.DateTime,8,5} ,
+				new Object[] {"@FECabId",System.Data.SqlDbType.BigInt,12,0} ,
+				new Object[] {"@DETNroLinDet",System.Data.SqlDbType.SmallInt,3,0}
+				};
+				def= new GeneXus.Data.NTier.CursorDef[] {
+					new GeneXus.Data.NTier.CursorDef("P001A2", "SELECT [FEIDDocTipoCFE], [FECabId], [FEFechaAlta], [EmpresaId], [FEIDDocNro], [FEIDDocSerie], [FEIDDocTipoTraslado], [FEIDDocPeriodoDesde], [FEIDDocPeriodoHasta], [FEIDDocMntBruto], [FEIDDocFmaPago], [FEIDDocModVenta], [FEIDDocViaTransp], [FEEMIRUCEmisor], [FETOTMntNetoIVAOtra], [FETOTMntNetoIVATasaBasica], [FETOTMntNetoIvaTasaMin], [FETOTMntIVaenSusp], [FETOTMntImpuestoPerc], [FETOTMntExpoyAsim], [FETOTMntNoGrv], [FETOTTpoCambio], [FETOTTpoMoneda], [FEIDDocFchEmis], [FERECTipoDocRecep], [FERECDocRecep], [FERECCodPaisRecep], [FETOTMontoNF], [FETOTMntTotRetenido], [FETOTMntTotal], [FETOTMntPagar], [FETOTIVATasaMin], [FETOTMntIVATasaMin], [FETOTIVATasaBasica], [FETOTMntIVATasaBasica], [FETOTMntIVAOtra] FROM [FECabezal] WITH (NOLOCK) WHERE [EmpresaId] = @AV15EmpresaId and [FEFechaAlta] = @AV16FEFechaAlta and [FECabId] = @AV8FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A2,1, 0,true,true )
+					,new GeneXus.Data.NTier.CursorDef("P001A3", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETIndFact], [DETMontoItem], [DETNroLinDet] FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A4", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DRGTpoMovDR], [DRGIndFactDR], [DRGValorDR], [DRGNroLinDR] FROM [FEDscRcgGlobal] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DRGNroLinDR] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A5", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [TOTCodRet], [TOTValRetPerc], [TOTRetencPercepsId] FROM [FETotRetencPerceps] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,true,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A6", "SELECT T1.[DETNroLinDet], T1.[EmpresaId], T1.[FEFechaAlta], T1.[FECabId], T1.[DETCodRet], T2.[DETIndFact], T1.[DETValRetPerc], T1.[DetRetPercId] FROM ([FEDetalleRetPerc] T1 WITH (NOLOCK) INNER JOIN [FEDetalle] T2 WITH (NOLOCK) ON T2.[EmpresaId] = T1.[EmpresaId] AND T2.[FEFechaAlta] = T1.[FEFechaAlta] AND T2.[FECabId] = T1.[FECabId] AND T2.[DETNroLinDet] = T1.[DETNroLinDet]) WHERE (T1.[EmpresaId] = @EmpresaId and T1.[FEFechaAlta] = @FEFechaAlta and T1.[FECabId] = @FECabId) AND (T1.[DETCodRet] = @AV20TOTCodRET) ORDER BY T1.[EmpresaId], T1.[FEFechaAlta], T1.[FECabId], T1.[DETNroLinDet], T1.[DetRetPercId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A6,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A7", "SELECT COUNT(*) FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,1, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A8", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETIndAgenteResp], [DETDescuentoMonto], [DETRecargoPct], [DETRecargoMnt], [DETPrecioUnitario], [DETCantidad], [DETMontoItem] FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,true,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A9", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescTipo], [DETDescId] FROM [FEDetalleSubDescuento] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId and [DETNroLinDet] = @DETNroLinDet ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A9,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A10", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETRecargoTipo], [DetRecargoId] FROM [FEDetalleSubRecargo] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId and [DETNroLinDet] = @DETNroLinDet ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A9,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A11", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DRGTpoMovDR], [DRGTpoDR], [DRGIndFactDR], [DRGNroLinDR] FROM [FEDscRcgGlobal] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DRGNroLinDR] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A12", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [REFTpoDocRef], [REFIndGlobal], [REFNroCFERef], [REFRazonRef], [REFNroLinRef] FROM [FEReferencia] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [REFNroLinRef] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								GeneXus.Data.NTier.IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+			case 0 :
+				((short[]) buf[0])[0] = rslt.getShort(1);
+				((bool[]) buf[1])[0] = rslt.wasNull(1);
+				((long[]) buf[2])[0] = rslt.getLong(2);
+				((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
+				((long[]) buf[4])[0] = rslt.getLong(4);
+				((int[]) buf[5])[0] = rslt.getInt(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((string[]) buf[7])[0] = rslt.getVarchar(6);
+				((bool[]) buf[8])[0] = rslt.wasNull(6);
+				((short[]) buf[9])[0] = rslt.getShort(7);
+				((bool[]) buf[10])[0] = rslt.wasNull(7);
+				((DateTime[]) buf[11])[0] = rslt.getGXDateTime(8);
+				((bool[]) buf[12])[0] = rslt.wasNull(8);
+				((DateTime[]) buf[13])[0] = rslt.getGXDateTime(9);
+				((bool[]) buf[14])[0] = rslt.wasNull(9);
+				((short[]) buf[15])[0] = rslt.getShort(10);
+				((bool[]) buf[16])[0] = rslt.wasNull(10);
+				((short[]) buf[17])[0] = rslt.getShort(11);
+				((bool[]) buf[18])[0] = rslt.wasNull(11);
+				((short[]) buf[19])[0] = rslt.getShort(12);
+				((bool[]) buf[20])[0] = rslt.wasNull(12);
+				((short[]) buf[21])[0] = rslt.getShort(13);
+				((bool[]) buf[22])[0] = rslt.wasNull(13);
+				((long[]) buf[23])[0] = rslt.getLong(14);
+				((bool[]) buf[24])[0] = rslt.wasNull(14);
+				((decimal[]) buf[25])[0] = rslt.getDecimal(15);
+				((bool[]) buf[26])[0] = rslt.wasNull(15);
+				((decimal[]) buf[27])[0] = rslt.getDecimal(16);
+				((bool[]) buf[28])[0] = rslt.wasNull(16);
+				((decimal[]) buf[29])[0] = rslt.getDecimal(17);
+				((bool[]) buf[30])[0] = rslt.wasNull(17);
+				((decimal[]) buf[31])[0] = rslt.getDecimal(18);
+				((bool[]) buf[32])[0] = rslt.wasNull(18);
+				((decimal[]) buf[33])[0] = rslt.getDecimal(19);
+				((bool[]) buf[34])[0] = rslt.wasNull(19);
+				((decimal[]) buf[35])[0] = rslt.getDecimal(20);
+				((bool[]) buf[36])[0] = rslt.wasNull(20);
+				((decimal[]) buf[37])[0] = rslt.getDecimal(21);
+				((bool[]) buf[38])[0] = rslt.wasNull(21);
+				((decimal[]) buf[39])[0] = rslt.getDecimal(22);
+				((bool[]) buf[40])[0] = rslt.wasNull(22);
+				((string[]) buf[41])[0] = rslt.getVarchar(23);
+				((bool[]) buf[42])[0] = rslt.wasNull(23);
+				((DateTime[]) buf[43])[0] = rslt.getGXDateTime(24);
+				((bool[]) buf[44])[0] = rslt.wasNull(24);
+				((short[]) buf[45])[0] = rslt.getShort(25);
+				((bool[]) buf[46])[0] = rslt.wasNull(25);
+				((string[]) buf[47])[0] = rslt.getVarchar(26);
+				((bool[]) buf[48])[0] = rslt.wasNull(26);
+				((string[]) buf[49])[0] = rslt.getVarchar(27);
+				((bool[]) buf[50])[0] = rslt.wasNull(27);
+				((decimal[]) buf[51])[0] = rslt.getDecimal(28);
+				((bool[]) buf[52])[0] = rslt.wasNull(28);
+				((decimal[]) buf[53])[0] = rslt.getDecimal(29);
+				((bool[]) buf[54])[0] = rslt.wasNull(29);
+				((decimal[]) buf[55])[0] = rslt.getDecimal(30);
+				((bool[]) buf[56])[0] = rslt.wasNull(30);
+				((decimal[]) buf[57])[0] = rslt.getDecimal(31);
+				((bool[]) buf[58])[0] = rslt.wasNull(31);
+				((decimal[]) buf[59])[0] = rslt.getDecimal(32);
+				((bool[]) buf[60])[0] = rslt.wasNull(32);
+				((decimal[]) buf[61])[0] = rslt.getDecimal(33);
+				((bool[]) buf[62])[0] = rslt.wasNull(33);
+				((decimal[]) buf[63])[0] = rslt.getDecimal(34);
+				((bool[]) buf[64])[0] = rslt.wasNull(34);
+				((decimal[]) buf[65])[0] = rslt.getDecimal(35);
+				((bool[]) buf[66])[0] = rslt.wasNull(35);
+				((decimal[]) buf[67])[0] = rslt.getDecimal(36);
+				((bool[]) buf[68])[0] = rslt.wasNull(36);
+				break;
+			case 1 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((short[]) buf[3])[0] = rslt.getShort(4);
+				((bool[]) buf[4])[0] = rslt.wasNull(4);
+				((decimal[]) buf[5])[0] = rslt.getDecimal(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((short[]) buf[7])[0] = rslt.getShort(6);
+				break;
+			case 2 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((string[]) buf[3])[0] = rslt.getVarchar(4);
+				((bool[]) buf[4])[0] = rslt.wasNull(4);
+				((short[]) buf[5])[0] = rslt.getShort(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((decimal[]) buf[7])[0] = rslt.getDecimal(6);
+				((bool[]) buf[8])[0] = rslt.wasNull(6);
+				((short[]) buf[9])[0] = rslt.getShort(7);
+				break;
+			case 3 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((string[]) buf[3])[0] = rslt.getVarchar(4);
+				((bool[]) buf[4])[0] = rslt.wasNull(4);
+				((decimal[]) buf[5])[0] = rslt.getDecimal(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((short[]) buf[7])[0] = rslt.getShort(6);
+				break;
+			case 4 :
+				((short[]) buf[0])[0] = rslt.getShort(1);
+				((long[]) buf[1])[0] = rslt.getLong(2);
+				((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
+				((long[]) buf[3])[0] = rslt.getLong(4);
+				((string[]) buf[4])[0] = rslt.getVarchar(5);
+				((bool[]) buf[5])[0] = rslt.wasNull(5);
+				((short[]) buf[6])[0] = rslt.getShort(6);
+				((bool[]) buf[7])[0] = rslt.wasNull(6);
+				((decimal[]) buf[8])[0] = rslt.getDecimal(7);
+				((bool[]) buf[9])[0] = rslt.wasNull(7);
+				((short[]) buf[10])[0] = rslt.getShort(8);
+				break;
+			case 5 :
+				((short[]) buf[0])[0] = rslt.getShort(1);
+				break;
+			case 6 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((short[]) buf[3])[0] = rslt.getShort(4);
+				((short[]) buf[4])[0] = rslt.getShort(5);
+				((bool[]) buf[5])[0] = rslt.wasNull(5);
+				((string[]) buf[6])[0] = rslt.getVarchar(6);
+				((bool[]) buf[7])[0] = rslt.wasNull(6);
+				((decimal[]) buf[8])[0] = rslt.getDecimal(7);
+				((bool[]) buf[9])[0] = rslt.wasNull(7);
+				((decimal[]) buf[10])[0] = rslt.getDecimal(8);
+				((bool[]) buf[11])[0] = rslt.wasNull(8);
+				((decimal[]) buf[12])[0] = rslt.getDecimal(9);
+				((bool[]) buf[13])[0] = rslt.wasNull(9);
+				((decimal[]) buf[14])[0] = rslt.getDecimal(10);
+				((bool[]) buf[15])[0] = rslt.wasNull(10);
+				((decimal[]) buf[16])[0] = rslt.getDecimal(11);
+				((bool[]) buf[17])[0] = rslt.wasNull(11);
+				((decimal[]) buf[18])[0] = rslt.getDecimal(12);
+				((bool[]) buf[19])[0] = rslt.wasNull(12);
+				break;
+			case 7 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((short[]) buf[3])[0] = rslt.getShort(4);
+				((short[]) buf[4])[0] = rslt.getShort(5);
+				((bool[]) buf[5])[0] = rslt.wasNull(5);
+				((short[]) buf[6])[0] = rslt.getShort(6);
+				break;
+			case 8 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((short[]) buf[3])[0] = rslt.getShort(4);
+				((short[]) buf[4])[0] = rslt.getShort(5);
+				((bool[]) buf[5])[0] = rslt.wasNull(5);
+				((short[]) buf[6])[0] = rslt.getShort(6);
+				break;
+			case 9 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((string[]) buf[3])[0] = rslt.getVarchar(4);
+				((bool[]) buf[4])[0] = rslt.wasNull(4);
+				((short[]) buf[5])[0] = rslt.getShort(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((short[]) buf[7])[0] = rslt.getShort(6);
+				((bool[]) buf[8])[0] = rslt.wasNull(6);
+				((short[]) buf[9])[0] = rslt.getShort(7);
+				break;
+			case 10 :
+				((long[]) buf[0])[0] = rslt.getLong(1);
+				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
+				((long[]) buf[2])[0] = rslt.getLong(3);
+				((short[]) buf[3])[0] = rslt.getShort(4);
+				((bool[]) buf[4])[0] = rslt.wasNull(4);
+				((short[]) buf[5])[0] = rslt.getShort(5);
+				((bool[]) buf[6])[0] = rslt.wasNull(5);
+				((int[]) buf[7])[0] = rslt.getInt(6);
+				((bool[]) buf[8])[0] = rslt.wasNull(6);
+				((string[]) buf[9])[0] = rslt.getVarchar(7);
+				((bool[]) buf[10])[0] = rslt.wasNull(7);
+				((short[]) buf[11])[0] = rslt.getShort(8);
+				break;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   GeneXus.Data.NTier.IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+			case 0 :
+			case 1 :
+			case 2 :
+			case 3 :
+			case 5 :
+			case 6 :
+			case 9 :
+			case 10 :
+				stmt.SetParameter(1, (long)parms[0]);
+				stmt.SetParameter(2, (DateTime)parms[1]);
+				stmt.SetParameter(3, (long)parms[2]);
+				break;
+			case 4 :
+				stmt.SetParameter(1, (long)parms[0]);
+				stmt.SetParameter(2, (DateTime)parms[1]);
+				stmt.SetParameter(3, (long)parms[2]);
+				stmt.SetParameter(4, (string)parms[3]);
+				break;
+			case 7 :
+			case 8 :
+				stmt.SetParameter(1, (long)parms[0]);
+				stmt.SetParameter(2, (DateTime)parms[1]);
+				stmt.SetParameter(3, (long)parms[2]);
+				stmt.SetParameter(4, (short)parms[3]);
+				break;
+			}
+		}
+
+	}
+
 }
