@@ -1017,7 +1017,7 @@ namespace GeneXus.Programs {
 					AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					if ( A11FEIDDocMntBruto == 1 )
 					{
-						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( (decimal)(100) + A43FETOTIVATasaMin / (decimal)(100) );
+						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( ( (decimal)(100) + A43FETOTIVATasaMin ) / (decimal)(100) );
 						AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					}
 					if ( ! ( ( AV47FETOTMntNetoIVAOtra - AV48redFETotMntNetoIVAOtra <= A42FETOTMntNetoIVAOtra ) && ( A42FETOTMntNetoIVAOtra <= AV47FETOTMntNetoIVAOtra + AV48redFETotMntNetoIVAOtra ) ) )

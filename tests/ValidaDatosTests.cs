@@ -23,6 +23,14 @@ namespace Torrimex.ICFE.Tests
          Assert.Equal("", Validar(""));
       }
 
+      /* Amounts with IVA included (FEIDDocMntBruto 1): one line of 110 at the other rate, 10% as the minimum rate. */
+      [Fact]
+      public void UnaEFacturaEnMontosBrutosEsValida( )
+      {
+         Assert.Equal("", Validar("DELETE FROM [FEDetalle]; INSERT INTO [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETCantidad], [DETPrecioUnitario], [DETMontoItem]) VALUES (1, '2026-12-01 00:00:00', 1, 1, 4, 1, 110, 110);"
+            + "UPDATE [FECabezal] SET [FEIDDocMntBruto] = 1, [FETOTMntNetoIvaTasaMin] = 0, [FETOTMntNetoIVATasaBasica] = 0, [FETOTMntIVATasaMin] = 0, [FETOTMntIVATasaBasica] = 0, [FETOTMntNetoIVAOtra] = 100, [FETOTMntIVAOtra] = 10, [FETOTMntTotal] = 110, [FETOTMntPagar] = 110"));
+      }
+
       [Theory]
       [InlineData("UPDATE [FECabezal] SET [FEIDDocTipoCFE] = 999", "FEIDDocTipoCFE - Dato Inválido")]
       [InlineData("UPDATE [FECabezal] SET [FEEMIRUCEmisor] = 211003420018", "A-40-FEEMIRUCEmisor - RUC no valido")]
