@@ -18,8 +18,6 @@ namespace GeneXus.Application
    public class GxContext : IGxContext
    {
       internal readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
-      private string theme;
-
       public short Gx_err { get; set; }
 
       public IGxDataStore GetDataStore( string id )
@@ -33,9 +31,9 @@ namespace GeneXus.Application
             ds.Close();
       }
 
+      /* A theme styles GeneXus's screens; a library that the ICFE server calls shows none. */
       public void SetDefaultTheme( string theme )
       {
-         this.theme = theme;
       }
 
       /* The submitted procedure's new context works on the caller's database. */
