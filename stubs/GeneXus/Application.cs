@@ -18,6 +18,7 @@ namespace GeneXus.Application
    public class GxContext : IGxContext
    {
       internal readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
+
       public short Gx_err { get; set; }
 
       public IGxDataStore GetDataStore( string id )
