@@ -14,6 +14,9 @@ namespace Torrimex.ICFE.Tests
    /* The tests' database, made anew: sql/icfe.sql, the example's e-Factura, and what a test changes of it. */
    static class Base
    {
+      static readonly string datos = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "icfe.sql"))
+         + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ejemplo.sql"));
+
       public static void Crear( string cambio = "" )
       {
          string path = Path.Combine(AppContext.BaseDirectory, "tests.db");
@@ -22,8 +25,7 @@ namespace Torrimex.ICFE.Tests
          using SqliteConnection cn = new SqliteConnection("Data Source=" + path + ";Pooling=False");
          cn.Open();
          using SqliteCommand cmd = cn.CreateCommand();
-         cmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "icfe.sql"))
-            + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ejemplo.sql")) + cambio;
+         cmd.CommandText = datos + cambio;
          cmd.ExecuteNonQuery();
       }
    }
