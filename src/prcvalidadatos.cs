@@ -1791,14 +1791,6 @@ namespace GeneXus.Programs {
 				((bool[]) buf[19])[0] = rslt.wasNull(12);
 				break;
 			case 7 :
-				((long[]) buf[0])[0] = rslt.getLong(1);
-				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
-				((long[]) buf[2])[0] = rslt.getLong(3);
-				((short[]) buf[3])[0] = rslt.getShort(4);
-				((short[]) buf[4])[0] = rslt.getShort(5);
-				((bool[]) buf[5])[0] = rslt.wasNull(5);
-				((short[]) buf[6])[0] = rslt.getShort(6);
-				break;
 			case 8 :
 				((long[]) buf[0])[0] = rslt.getLong(1);
 				((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
