@@ -59,6 +59,7 @@ CREATE TABLE [FEDetalle] (
   [DETIndAgenteResp]  CHAR(1) NULL,
   [DETCantidad]       DECIMAL(17,3) NULL,
   [DETPrecioUnitario] DECIMAL(17,6) NULL,
+  [DETDescuentoPct]   DECIMAL(6,3) NULL,
   [DETDescuentoMonto] DECIMAL(17,2) NULL,
   [DETRecargoPct]     DECIMAL(6,3) NULL,
   [DETRecargoMnt]     DECIMAL(17,2) NULL,

@@ -295,6 +295,8 @@ namespace GeneXus.Programs {
 		private bool[] P001A8_n63DETCantidad ;
 		private decimal[] P001A8_A78DETMontoItem ;
 		private bool[] P001A8_n78DETMontoItem ;
+		private decimal[] P001A8_A66DETDescuentoPct ;
+		private bool[] P001A8_n66DETDescuentoPct ;
 		private long[] P001A9_A1EmpresaId ;
 		private DateTime[] P001A9_A2FEFechaAlta ;
 		private long[] P001A9_A3FECabId ;
@@ -444,6 +446,9 @@ namespace GeneXus.Programs {
 			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTNF", out  GXt_char1) ;
 			AV50redFETotMontoNF = NumberUtil.Val( GXt_char1, ".");
+			GXt_char1 = "";
+			new prcgetparm(context ).execute( "REDONDEOTOTMNTNETOIVAOTRA", out  GXt_char1) ;
+			AV48redFETotMntNetoIVAOtra = NumberUtil.Val( GXt_char1, ".");
 			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTIVATASAMIN", out  GXt_char1) ;
 			AV24redFETotMntIvaTasaMin = NumberUtil.Val( GXt_char1, ".");
@@ -1017,7 +1022,7 @@ namespace GeneXus.Programs {
 					AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					if ( A11FEIDDocMntBruto == 1 )
 					{
-						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( ( (decimal)(100) + A43FETOTIVATasaMin ) / (decimal)(100) );
+						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( ( (decimal)(100) + A44FETOTIVATasaBasica ) / (decimal)(100) );
 						AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					}
 					if ( ! ( ( AV47FETOTMntNetoIVAOtra - AV48redFETotMntNetoIVAOtra <= A42FETOTMntNetoIVAOtra ) && ( A42FETOTMntNetoIVAOtra <= AV47FETOTMntNetoIVAOtra + AV48redFETotMntNetoIVAOtra ) ) )
@@ -1169,7 +1174,7 @@ namespace GeneXus.Programs {
 							AV17errDescription = "Indicador Agente/Responsable tiene que ser R" ;
 						}
 					}
-					if ( ! ( P001A8_n67DETDescuentoMonto[0] || ! P001A8_n67DETDescuentoMonto[0] ) )
+					if ( ! ( P001A8_n66DETDescuentoPct[0] || ! P001A8_n67DETDescuentoMonto[0] ) )
 					{
 						AV10error = true;
 						AV17errDescription = "C-12 Descuento en % (Si existe C12 , debe existir C13 Monto Descuento" ;
@@ -1189,7 +1194,7 @@ namespace GeneXus.Programs {
 						pr_default.readNext(7);
 					}
 					pr_default.close(7);
-					if ( ! ( P001A8_n71DETRecargoMnt[0] || ! P001A8_n70DETRecargoPct[0] ) )
+					if ( ! ( P001A8_n70DETRecargoPct[0] || ! P001A8_n71DETRecargoMnt[0] ) )
 					{
 						AV10error = true;
 						AV17errDescription = "c-16, Recargo en % , si existe C16 debe existir C17" ;
@@ -1484,6 +1489,8 @@ namespace GeneXus.Programs {
 			P001A8_n63DETCantidad = new bool[] {false} ;
 			P001A8_A78DETMontoItem = new decimal[1] ;
 			P001A8_n78DETMontoItem = new bool[] {false} ;
+			P001A8_A66DETDescuentoPct = new decimal[1] ;
+			P001A8_n66DETDescuentoPct = new bool[] {false} ;
 			A60DETIndAgenteResp = "";
 			P001A9_A1EmpresaId = new long[1] ;
 			P001A9_A2FEFechaAlta = new DateTime[] {DateTime.MinValue} ;
@@ -1551,7 +1558,7 @@ namespace GeneXus.Programs {
 					}
 					, new Object[] {
 					P001A8_A1EmpresaId, P001A8_A2FEFechaAlta, P001A8_A3FECabId, P001A8_A56DETNroLinDet, P001A8_A59DETIndFact, P001A8_n59DETIndFact, P001A8_A60DETIndAgenteResp, P001A8_n60DETIndAgenteResp, P001A8_A67DETDescuentoMonto, P001A8_n67DETDescuentoMonto,
-					P001A8_A70DETRecargoPct, P001A8_n70DETRecargoPct, P001A8_A71DETRecargoMnt, P001A8_n71DETRecargoMnt, P001A8_A65DETPrecioUnitario, P001A8_n65DETPrecioUnitario, P001A8_A63DETCantidad, P001A8_n63DETCantidad, P001A8_A78DETMontoItem, P001A8_n78DETMontoItem
+					P001A8_A70DETRecargoPct, P001A8_n70DETRecargoPct, P001A8_A71DETRecargoMnt, P001A8_n71DETRecargoMnt, P001A8_A65DETPrecioUnitario, P001A8_n65DETPrecioUnitario, P001A8_A63DETCantidad, P001A8_n63DETCantidad, P001A8_A78DETMontoItem, P001A8_n78DETMontoItem, P001A8_A66DETDescuentoPct, P001A8_n66DETDescuentoPct
 					}
 					, new Object[] {
 					P001A9_A1EmpresaId, P001A9_A2FEFechaAlta, P001A9_A3FECabId, P001A9_A56DETNroLinDet, P001A9_A68DETDescTipo, P001A9_n68DETDescTipo, P001A9_A166DETDescId
@@ -1634,7 +1641,7 @@ namespace GeneXus.Programs {
 					,new GeneXus.Data.NTier.CursorDef("P001A5", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [TOTCodRet], [TOTValRetPerc], [TOTRetencPercepsId] FROM [FETotRetencPerceps] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [TOTRetencPercepsId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,true,false )
 					,new GeneXus.Data.NTier.CursorDef("P001A6", "SELECT T1.[DETNroLinDet], T1.[EmpresaId], T1.[FEFechaAlta], T1.[FECabId], T1.[DETCodRet], T2.[DETIndFact], T1.[DETValRetPerc], T1.[DetRetPercId] FROM ([FEDetalleRetPerc] T1 WITH (NOLOCK) INNER JOIN [FEDetalle] T2 WITH (NOLOCK) ON T2.[EmpresaId] = T1.[EmpresaId] AND T2.[FEFechaAlta] = T1.[FEFechaAlta] AND T2.[FECabId] = T1.[FECabId] AND T2.[DETNroLinDet] = T1.[DETNroLinDet]) WHERE (T1.[EmpresaId] = @EmpresaId and T1.[FEFechaAlta] = @FEFechaAlta and T1.[FECabId] = @FECabId) AND (T1.[DETCodRet] = @AV20TOTCodRET) ORDER BY T1.[EmpresaId], T1.[FEFechaAlta], T1.[FECabId], T1.[DETNroLinDet], T1.[DetRetPercId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A6,100, 0,false,false )
 					,new GeneXus.Data.NTier.CursorDef("P001A7", "SELECT COUNT(*) FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,1, 0,false,false )
-					,new GeneXus.Data.NTier.CursorDef("P001A8", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETIndAgenteResp], [DETDescuentoMonto], [DETRecargoPct], [DETRecargoMnt], [DETPrecioUnitario], [DETCantidad], [DETMontoItem] FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,true,false )
+					,new GeneXus.Data.NTier.CursorDef("P001A8", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETIndAgenteResp], [DETDescuentoMonto], [DETRecargoPct], [DETRecargoMnt], [DETPrecioUnitario], [DETCantidad], [DETMontoItem], [DETDescuentoPct] FROM [FEDetalle] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,true,false )
 					,new GeneXus.Data.NTier.CursorDef("P001A9", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescTipo], [DETDescId] FROM [FEDetalleSubDescuento] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId and [DETNroLinDet] = @DETNroLinDet ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETDescId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A9,100, 0,false,false )
 					,new GeneXus.Data.NTier.CursorDef("P001A10", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETRecargoTipo], [DetRecargoId] FROM [FEDetalleSubRecargo] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId and [DETNroLinDet] = @DETNroLinDet ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DetRecargoId] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A9,100, 0,false,false )
 					,new GeneXus.Data.NTier.CursorDef("P001A11", "SELECT [EmpresaId], [FEFechaAlta], [FECabId], [DRGTpoMovDR], [DRGTpoDR], [DRGIndFactDR], [DRGNroLinDR] FROM [FEDscRcgGlobal] WITH (NOLOCK) WHERE [EmpresaId] = @EmpresaId and [FEFechaAlta] = @FEFechaAlta and [FECabId] = @FECabId ORDER BY [EmpresaId], [FEFechaAlta], [FECabId], [DRGNroLinDR] ", false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001A3,100, 0,false,false )
@@ -1789,6 +1796,8 @@ namespace GeneXus.Programs {
 				((bool[]) buf[17])[0] = rslt.wasNull(11);
 				((decimal[]) buf[18])[0] = rslt.getDecimal(12);
 				((bool[]) buf[19])[0] = rslt.wasNull(12);
+				((decimal[]) buf[20])[0] = rslt.getDecimal(13);
+				((bool[]) buf[21])[0] = rslt.wasNull(13);
 				break;
 			case 7 :
 			case 8 :

@@ -19,6 +19,8 @@ namespace Torrimex.ICFE.Tests
       [Theory]
       [InlineData("12345672", true)]
       [InlineData("12345673", false)]
+      [InlineData("01234561", true)]
+      [InlineData("1234561", true)]
       [InlineData("1234567a", false)]
       [InlineData("1234", false)]
       public void CedulaDeIdentidad( string ci, bool valida )

@@ -23,12 +23,12 @@ namespace Torrimex.ICFE.Tests
          Assert.Equal("", Validar(""));
       }
 
-      /* Amounts with IVA included (FEIDDocMntBruto 1): one line of 110 at the other rate, 10% as the minimum rate. */
+      /* Amounts with IVA included (FEIDDocMntBruto 1): one line of 122 at the other rate, divided by 1 + the basic rate (22%). */
       [Fact]
       public void UnaEFacturaEnMontosBrutosEsValida( )
       {
-         Assert.Equal("", Validar("DELETE FROM [FEDetalle]; INSERT INTO [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETCantidad], [DETPrecioUnitario], [DETMontoItem]) VALUES (1, '2026-12-01 00:00:00', 1, 1, 4, 1, 110, 110);"
-            + "UPDATE [FECabezal] SET [FEIDDocMntBruto] = 1, [FETOTMntNetoIvaTasaMin] = 0, [FETOTMntNetoIVATasaBasica] = 0, [FETOTMntIVATasaMin] = 0, [FETOTMntIVATasaBasica] = 0, [FETOTMntNetoIVAOtra] = 100, [FETOTMntIVAOtra] = 10, [FETOTMntTotal] = 110, [FETOTMntPagar] = 110"));
+         Assert.Equal("", Validar("DELETE FROM [FEDetalle]; INSERT INTO [FEDetalle] ([EmpresaId], [FEFechaAlta], [FECabId], [DETNroLinDet], [DETIndFact], [DETCantidad], [DETPrecioUnitario], [DETMontoItem]) VALUES (1, '2026-12-01 00:00:00', 1, 1, 4, 1, 122, 122);"
+            + "UPDATE [FECabezal] SET [FEIDDocMntBruto] = 1, [FETOTMntNetoIvaTasaMin] = 0, [FETOTMntNetoIVATasaBasica] = 0, [FETOTMntIVATasaMin] = 0, [FETOTMntIVATasaBasica] = 0, [FETOTMntNetoIVAOtra] = 100, [FETOTMntIVAOtra] = 22, [FETOTMntTotal] = 122, [FETOTMntPagar] = 122"));
       }
 
       [Theory]
@@ -46,6 +46,8 @@ namespace Torrimex.ICFE.Tests
       [InlineData("INSERT INTO [FETotRetencPerceps] VALUES (1, '2026-12-01 00:00:00', 1, 1, 'RET1', 50); INSERT INTO [FEDetalleRetPerc] VALUES (1, '2026-12-01 00:00:00', 1, 1, 1, 'RET1', 40)", "A-128 No coincide total TOTValRetPerc=Sum(DetValRetPerc)")]
       [InlineData("DELETE FROM [FEDetalle]", "no se cumple: Cantidad de lineas de detalle mayor a 0")]
       [InlineData("UPDATE [FEDetalle] SET [DETCantidad] = 3 WHERE [DETNroLinDet] = 1", "no se cumple : DetalleMontoItem = (DetCantidad*DetPrecioUnitario) - DetDescuentoMonto + DetRecargoMnt ,C24=(C9*C11)–C13+C17")]
+      [InlineData("UPDATE [FEDetalle] SET [DETDescuentoPct] = 5 WHERE [DETNroLinDet] = 1", "C-12 Descuento en % (Si existe C12 , debe existir C13 Monto Descuento")]
+      [InlineData("UPDATE [FEDetalle] SET [DETRecargoPct] = 5 WHERE [DETNroLinDet] = 1", "c-16, Recargo en % , si existe C16 debe existir C17")]
       [InlineData("INSERT INTO [FEDscRcgGlobal] VALUES (1, '2026-12-01 00:00:00', 1, 1, 'D', 3, 3, 0)", "Descuentos o Recargos - Tipo de descuento o recargo no corresponde a un valor valido")]
       [InlineData("UPDATE [FECabezal] SET [FEIDDocTipoCFE] = 112", "F- Se debe completar el motivo de referencia o docúmentos relacionados")]
       public void CadaReglaDaSuDescripcion( string cambio, string descripcion )

@@ -90,15 +90,15 @@ namespace GeneXus.Programs
          if ( AV17Resultado )
          {
             AV12Nro = (int)(NumberUtil.Val( AV14StrDocNro, "."));
-            if ( AV12Nro <= 99999 )
+            if ( StringUtil.Len( StringUtil.RTrim( AV14StrDocNro)) <= 5 )
             {
                AV14StrDocNro = StringUtil.Concat( "000", AV14StrDocNro, "");
             }
-            else if ( AV12Nro <= 999999 )
+            else if ( StringUtil.Len( StringUtil.RTrim( AV14StrDocNro)) <= 6 )
             {
                AV14StrDocNro = StringUtil.Concat( "00", AV14StrDocNro, "");
             }
-            else if ( AV12Nro <= 9999999 )
+            else if ( StringUtil.Len( StringUtil.RTrim( AV14StrDocNro)) <= 7 )
             {
                AV14StrDocNro = StringUtil.Concat( "0", AV14StrDocNro, "");
             }
@@ -134,7 +134,7 @@ namespace GeneXus.Programs
       protected void S1151( )
       {
          AV11indice = 1;
-         while ( AV11indice <= 8 )
+         while ( AV11indice <= StringUtil.Len( AV14StrDocNro) )
          {
             AV8borrar = StringUtil.Substring( AV14StrDocNro, AV11indice, 1);
             if ( ( StringUtil.StrCmp(AV8borrar, "0") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "1") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "2") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "3") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "4") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "5") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "6") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "7") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "8") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "9") == 0 ) || ( StringUtil.StrCmp(AV8borrar, " ") == 0 ) )
