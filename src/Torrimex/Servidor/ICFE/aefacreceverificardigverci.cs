@@ -89,7 +89,6 @@ namespace GeneXus.Programs
          }
          if ( AV17Resultado )
          {
-            AV12Nro = (int)(NumberUtil.Val( AV14StrDocNro, "."));
             if ( StringUtil.Len( StringUtil.RTrim( AV14StrDocNro)) <= 5 )
             {
                AV14StrDocNro = StringUtil.Concat( "000", AV14StrDocNro, "");
@@ -177,7 +176,6 @@ namespace GeneXus.Programs
       private short AV13Resto ;
       private short AV16Xdig ;
       private short AV11indice ;
-      private int AV12Nro ;
       private string AV10DocNro ;
       private string AV14StrDocNro ;
       private string AV8borrar ;
