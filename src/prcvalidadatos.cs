@@ -333,7 +333,6 @@ namespace GeneXus.Programs {
 		private string[] P001A12_A100REFRazonRef ;
 		private bool[] P001A12_n100REFRazonRef ;
 		private short[] P001A12_A95REFNroLinRef ;
-		private string aP3_errDescription ;
 		private bool aP4_error ;
 		public prcvalidadatos( )
 		{
@@ -404,7 +403,7 @@ namespace GeneXus.Programs {
 			objprcvalidadatos.AV10error = false ;
 			objprcvalidadatos.context.SetSubmitInitialConfig(context);
 			objprcvalidadatos.initialize();
-			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( executePrivateCatch ),objprcvalidadatos);
+			System.Threading.ThreadPool.QueueUserWorkItem(executePrivateCatch, objprcvalidadatos);
 			aP3_errDescription=this.AV17errDescription;
 			aP4_error=this.AV10error;
 		}
@@ -418,7 +417,7 @@ namespace GeneXus.Programs {
 			catch ( Exception e )
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
-				throw e;
+				throw;
 			}
 		}
 
@@ -1090,8 +1089,6 @@ namespace GeneXus.Programs {
 						A77DETValRetPerc = P001A6_A77DETValRetPerc[0];
 						n77DETValRetPerc = P001A6_n77DETValRetPerc[0];
 						A168DetRetPercId = P001A6_A168DetRetPercId[0];
-						A59DETIndFact = P001A6_A59DETIndFact[0];
-						n59DETIndFact = P001A6_n59DETIndFact[0];
 						if ( A59DETIndFact == 9 )
 						{
 							AV19DetValRetPerc = AV19DetValRetPerc - A77DETValRetPerc;
@@ -1575,7 +1572,6 @@ namespace GeneXus.Programs {
 					}
 				}
 			);
-			AV60Pgmname = "prcValidaDatos";
 			AV60Pgmname = "prcValidaDatos";
 			context.Gx_err = 0;
 		}
