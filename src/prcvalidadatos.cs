@@ -89,7 +89,6 @@ namespace GeneXus.Programs {
 		private decimal A63DETCantidad ;
 		private decimal AV33detMontoItem ;
 		private string GXt_char1 ;
-		private string scmdbuf ;
 		private string AV60Pgmname ;
 		private DateTime AV16FEFechaAlta ;
 		private DateTime A2FEFechaAlta ;
@@ -1345,7 +1344,6 @@ namespace GeneXus.Programs {
 		public override void initialize( )
 		{
 			GXt_char1 = "";
-			scmdbuf = "";
 			P001A2_A4FEIDDocTipoCFE = new short[1] ;
 			P001A2_n4FEIDDocTipoCFE = new bool[] {false} ;
 			P001A2_A3FECabId = new long[1] ;

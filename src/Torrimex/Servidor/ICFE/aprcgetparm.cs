@@ -116,7 +116,6 @@ namespace GeneXus.Programs
 
       public override void initialize( )
       {
-         scmdbuf = "";
          P000G2_A162ParametroCode = new string[] {""} ;
          P000G2_A163ParametroValor = new string[] {""} ;
          A162ParametroCode = "";
@@ -132,7 +131,6 @@ namespace GeneXus.Programs
       }
 
       private short AV12GXLvl1 ;
-      private string scmdbuf ;
       private string AV8parametroCode ;
       private string AV9ParametroValor ;
       private string A162ParametroCode ;
