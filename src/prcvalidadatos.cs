@@ -64,7 +64,6 @@ namespace GeneXus.Programs {
 		private decimal A47FETOTMntIVAOtra ;
 		private decimal AV12totalSinTransformar ;
 		private decimal AV13total ;
-		private decimal GXt_decimal3 ;
 		private decimal AV23FETOTMntIVATasaMin ;
 		private decimal AV22FETOTMntIVATasaBasica ;
 		private decimal AV35FETOTMntNetoIVATasaBasica ;
@@ -131,7 +130,6 @@ namespace GeneXus.Programs {
 		private bool n47FETOTMntIVAOtra ;
 		private bool AV54existe ;
 		private bool AV14SUPERO ;
-		private bool GXt_boolean2 ;
 		private bool n59DETIndFact ;
 		private bool n78DETMontoItem ;
 		private bool n84DRGTpoMovDR ;
@@ -540,9 +538,7 @@ namespace GeneXus.Programs {
 				}
 				if ( A4FEIDDocTipoCFE > 200 )
 				{
-					GXt_boolean2 = AV54existe;
-					new prcexistecontingencia(context ).execute( A1EmpresaId, A2FEFechaAlta, A3FECabId, A4FEIDDocTipoCFE, A5FEIDDocSerie, A6FEIDDocNro, out  GXt_boolean2) ;
-					AV54existe = GXt_boolean2;
+					new prcexistecontingencia(context ).execute( A1EmpresaId, A2FEFechaAlta, A3FECabId, A4FEIDDocTipoCFE, A5FEIDDocSerie, A6FEIDDocNro, out  AV54existe) ;
 					if ( AV54existe )
 					{
 						AV10error = true;
@@ -602,12 +598,8 @@ namespace GeneXus.Programs {
 				if ( ! ( ( A4FEIDDocTipoCFE != 101 ) && ( A4FEIDDocTipoCFE != 102 ) && ( A4FEIDDocTipoCFE != 103 ) && ( A4FEIDDocTipoCFE != 201 ) && ( A4FEIDDocTipoCFE != 202 ) && ( A4FEIDDocTipoCFE != 203 ) ) )
 				{
 					AV12totalSinTransformar = A36FETOTMntNoGrv+A37FETOTMntExpoyAsim+A38FETOTMntImpuestoPerc+A39FETOTMntIVaenSusp+A40FETOTMntNetoIvaTasaMin+A41FETOTMntNetoIVATasaBasica+A42FETOTMntNetoIVAOtra;
-					GXt_decimal3 = AV13total;
-					new prcconvertirtotal(context ).execute( AV12totalSinTransformar, A34FETOTTpoMoneda, A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV13total = GXt_decimal3;
-					GXt_boolean2 = AV14SUPERO;
-					new prcverificaui(context ).execute( A7FEIDDocFchEmis, AV13total, out  GXt_boolean2) ;
-					AV14SUPERO = GXt_boolean2;
+					new prcconvertirtotal(context ).execute( AV12totalSinTransformar, A34FETOTTpoMoneda, A35FETOTTpoCambio, out  AV13total) ;
+					new prcverificaui(context ).execute( A7FEIDDocFchEmis, AV13total, out  AV14SUPERO) ;
 					if ( AV14SUPERO && ! ( ( A25FERECTipoDocRecep >= 2 ) && ( A25FERECTipoDocRecep < 7 ) ) )
 					{
 						AV10error = true;
@@ -681,9 +673,7 @@ namespace GeneXus.Programs {
 				{
 					if ( ! AV10error )
 					{
-						GXt_boolean2 = AV10error;
-						new prcmonedavalida(context ).execute( A34FETOTTpoMoneda, out  GXt_boolean2) ;
-						AV10error = GXt_boolean2;
+						new prcmonedavalida(context ).execute( A34FETOTTpoMoneda, out  AV10error) ;
 						if ( AV10error )
 						{
 							AV10error = true;

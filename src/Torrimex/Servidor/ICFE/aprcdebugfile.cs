@@ -68,8 +68,7 @@ namespace GeneXus.Programs
 
 		void executePrivate( )
 		{
-         args= new Object[] {(String)AV2progName, (String)AV3Text};
-         ClassLoader.Execute("aprcdebugfile", "GeneXus.Programs.aprcdebugfile", new Object[] {context}, "execute", args);
+         ClassLoader.Execute("aprcdebugfile", "GeneXus.Programs.aprcdebugfile", new Object[] {context}, "execute", new Object[] {AV2progName, AV3Text});
          cleanup();
       }
 
@@ -94,7 +93,6 @@ namespace GeneXus.Programs
       private string AV3Text ;
       private string AV2progName ;
       private IGxDataStore dsDefault ;
-      private Object[] args ;
    }
 
 }
