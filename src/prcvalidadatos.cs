@@ -647,7 +647,7 @@ namespace GeneXus.Programs {
 				}
 				if ( ! ( P001A2_n34FETOTTpoMoneda[0] || ( StringUtil.StrCmp(A34FETOTTpoMoneda, "UYU") == 0 ) ) )
 				{
-					if ( ! ( ! P001A2_n35FETOTTpoCambio[0] && ! ( Convert.ToDecimal( 0) == A35FETOTTpoCambio ) ) )
+					if ( ! ( ! P001A2_n35FETOTTpoCambio[0] && ! ( 0 == A35FETOTTpoCambio ) ) )
 					{
 						AV10error = true;
 						AV17errDescription = "A-111 FETOTTpoCambio - Debe ingresar Tipo Cambio si Tipo Moneda  <> UYU" ;
@@ -682,7 +682,7 @@ namespace GeneXus.Programs {
 						if ( ( A4FEIDDocTipoCFE != 181 ) && ( A4FEIDDocTipoCFE != 182 ) && ( A4FEIDDocTipoCFE != 281 ) && ( A4FEIDDocTipoCFE != 282 ) )
 						{
 							AV13total = A48FETOTMntTotal+A49FETOTMntTotRetenido+A54FETOTMontoNF;
-							if ( AV13total >= Convert.ToDecimal(0) )
+							if ( AV13total >= 0 )
 							{
 								if ( A55FETOTMntPagar != AV13total )
 								{
@@ -692,7 +692,7 @@ namespace GeneXus.Programs {
 							}
 							else
 							{
-								if ( ( A55FETOTMntPagar != Convert.ToDecimal(0) ) && ( A55FETOTMntPagar != AV13total ) )
+								if ( ( A55FETOTMntPagar != 0 ) && ( A55FETOTMntPagar != AV13total ) )
 								{
 									AV10error = true;
 									AV17errDescription = "A-130-FETOTMntPagar - Dato inválido. C130=C124+C125+C129 o C130=0" ;
@@ -700,14 +700,14 @@ namespace GeneXus.Programs {
 							}
 						}
 					}
-					AV23FETOTMntIVATasaMin = A40FETOTMntNetoIvaTasaMin*A43FETOTIVATasaMin/ (decimal)(100);
+					AV23FETOTMntIVATasaMin = A40FETOTMntNetoIvaTasaMin*A43FETOTIVATasaMin/ 100;
 					AV23FETOTMntIVATasaMin = NumberUtil.Round( AV23FETOTMntIVATasaMin, 2);
 					if ( ! ( ( AV23FETOTMntIVATasaMin - AV24redFETotMntIvaTasaMin <= A45FETOTMntIVATasaMin ) && ( A45FETOTMntIVATasaMin <= AV23FETOTMntIVATasaMin + AV24redFETotMntIvaTasaMin ) ) )
 					{
 						AV10error = true;
 						AV17errDescription = "A-121 error no cumple Total iva Tasa minima = Tasa Mínima * Monto Neto Iva tasa minima" ;
 					}
-					AV22FETOTMntIVATasaBasica = A41FETOTMntNetoIVATasaBasica*A44FETOTIVATasaBasica/ (decimal)(100);
+					AV22FETOTMntIVATasaBasica = A41FETOTMntNetoIVATasaBasica*A44FETOTIVATasaBasica/ 100;
 					AV22FETOTMntIVATasaBasica = NumberUtil.Round( AV22FETOTMntIVATasaBasica, 2);
 					if ( ! ( ( AV22FETOTMntIVATasaBasica - AV25redFETotMntIvaTasaBasica <= A46FETOTMntIVATasaBasica ) && ( A46FETOTMntIVATasaBasica <= AV22FETOTMntIVATasaBasica + AV25redFETotMntIvaTasaBasica ) ) )
 					{
@@ -872,7 +872,7 @@ namespace GeneXus.Programs {
 						{
 							if ( A89DRGIndFactDR == 1 )
 							{
-								if ( AV36FETOTMntNoGrv - A88DRGValorDR < Convert.ToDecimal(0) )
+								if ( AV36FETOTMntNoGrv - A88DRGValorDR < 0 )
 								{
 									AV36FETOTMntNoGrv = 0;
 								}
@@ -885,7 +885,7 @@ namespace GeneXus.Programs {
 							{
 								if ( A89DRGIndFactDR == 2 )
 								{
-									if ( AV39FETOTMntNetoIvaTasaMin - A88DRGValorDR < Convert.ToDecimal(0) )
+									if ( AV39FETOTMntNetoIvaTasaMin - A88DRGValorDR < 0 )
 									{
 										AV39FETOTMntNetoIvaTasaMin = 0;
 									}
@@ -898,7 +898,7 @@ namespace GeneXus.Programs {
 								{
 									if ( A89DRGIndFactDR == 3 )
 									{
-										if ( AV35FETOTMntNetoIVATasaBasica - A88DRGValorDR < Convert.ToDecimal(0) )
+										if ( AV35FETOTMntNetoIVATasaBasica - A88DRGValorDR < 0 )
 										{
 											AV35FETOTMntNetoIVATasaBasica = 0;
 										}
@@ -911,7 +911,7 @@ namespace GeneXus.Programs {
 									{
 										if ( A89DRGIndFactDR == 4 )
 										{
-											if ( AV47FETOTMntNetoIVAOtra - A88DRGValorDR < Convert.ToDecimal(0) )
+											if ( AV47FETOTMntNetoIVAOtra - A88DRGValorDR < 0 )
 											{
 												AV47FETOTMntNetoIVAOtra = 0;
 											}
@@ -936,7 +936,7 @@ namespace GeneXus.Programs {
 												{
 													if ( A89DRGIndFactDR == 10 )
 													{
-														if ( AV40FETOTMntExpoyAsim - A88DRGValorDR < Convert.ToDecimal(0) )
+														if ( AV40FETOTMntExpoyAsim - A88DRGValorDR < 0 )
 														{
 															AV40FETOTMntExpoyAsim = 0;
 														}
@@ -949,7 +949,7 @@ namespace GeneXus.Programs {
 													{
 														if ( A89DRGIndFactDR == 11 )
 														{
-															if ( AV37FETOTMntImpuestoPerc - A88DRGValorDR < Convert.ToDecimal(0) )
+															if ( AV37FETOTMntImpuestoPerc - A88DRGValorDR < 0 )
 															{
 																AV37FETOTMntImpuestoPerc = 0;
 															}
@@ -962,7 +962,7 @@ namespace GeneXus.Programs {
 														{
 															if ( A89DRGIndFactDR == 12 )
 															{
-																if ( AV38FETOTMntIVaenSusp - A88DRGValorDR < Convert.ToDecimal(0) )
+																if ( AV38FETOTMntIVaenSusp - A88DRGValorDR < 0 )
 																{
 																	AV38FETOTMntIVaenSusp = 0;
 																}
@@ -986,7 +986,7 @@ namespace GeneXus.Programs {
 					AV35FETOTMntNetoIVATasaBasica = NumberUtil.Round( AV35FETOTMntNetoIVATasaBasica, 2);
 					if ( A11FEIDDocMntBruto == 1 )
 					{
-						AV35FETOTMntNetoIVATasaBasica = AV35FETOTMntNetoIVATasaBasica/ ( ( (decimal)(100) + A44FETOTIVATasaBasica ) / (decimal)(100) );
+						AV35FETOTMntNetoIVATasaBasica = AV35FETOTMntNetoIVATasaBasica/ ( ( 100 + A44FETOTIVATasaBasica ) / 100 );
 						AV35FETOTMntNetoIVATasaBasica = NumberUtil.Round( AV35FETOTMntNetoIVATasaBasica, 2);
 					}
 					new prcdebugfile(context ).execute( AV60Pgmname, "A-122 &FETOTMntNetoIVATasaBasica calculado"+StringUtil.Str( AV35FETOTMntNetoIVATasaBasica, 18, 2)) ;
@@ -999,7 +999,7 @@ namespace GeneXus.Programs {
 					AV39FETOTMntNetoIvaTasaMin = NumberUtil.Round( AV39FETOTMntNetoIvaTasaMin, 2);
 					if ( A11FEIDDocMntBruto == 1 )
 					{
-						AV39FETOTMntNetoIvaTasaMin = AV39FETOTMntNetoIvaTasaMin/ ( ( (decimal)(100) + A43FETOTIVATasaMin ) / (decimal)(100) );
+						AV39FETOTMntNetoIvaTasaMin = AV39FETOTMntNetoIvaTasaMin/ ( ( 100 + A43FETOTIVATasaMin ) / 100 );
 						AV39FETOTMntNetoIvaTasaMin = NumberUtil.Round( AV39FETOTMntNetoIvaTasaMin, 2);
 					}
 					if ( ! ( ( AV39FETOTMntNetoIvaTasaMin - AV42redFETotMntNetoIvaTasaMin <= A40FETOTMntNetoIvaTasaMin ) && ( A40FETOTMntNetoIvaTasaMin <= AV39FETOTMntNetoIvaTasaMin + AV42redFETotMntNetoIvaTasaMin ) ) )
@@ -1010,7 +1010,7 @@ namespace GeneXus.Programs {
 					AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					if ( A11FEIDDocMntBruto == 1 )
 					{
-						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( ( (decimal)(100) + A44FETOTIVATasaBasica ) / (decimal)(100) );
+						AV47FETOTMntNetoIVAOtra = AV47FETOTMntNetoIVAOtra/ ( ( 100 + A44FETOTIVATasaBasica ) / 100 );
 						AV47FETOTMntNetoIVAOtra = NumberUtil.Round( AV47FETOTMntNetoIVAOtra, 2);
 					}
 					if ( ! ( ( AV47FETOTMntNetoIVAOtra - AV48redFETotMntNetoIVAOtra <= A42FETOTMntNetoIVAOtra ) && ( A42FETOTMntNetoIVAOtra <= AV47FETOTMntNetoIVAOtra + AV48redFETotMntNetoIVAOtra ) ) )
@@ -1204,7 +1204,7 @@ namespace GeneXus.Programs {
 					{
 						if ( A59DETIndFact == 5 )
 						{
-							if ( ! ( A65DETPrecioUnitario == Convert.ToDecimal(0) ) )
+							if ( ! ( A65DETPrecioUnitario == 0 ) )
 							{
 								AV10error = true;
 								AV17errDescription = "DETPrecioUnitario debe ser 0 cuando el indicador de facturación es 5" ;
@@ -1212,7 +1212,7 @@ namespace GeneXus.Programs {
 						}
 						else
 						{
-							if ( A65DETPrecioUnitario <= Convert.ToDecimal(0) )
+							if ( A65DETPrecioUnitario <= 0 )
 							{
 								AV10error = true;
 								AV17errDescription = "precio unitario debe ser mayor a 0 cuando el indicador de facturación <> 5" ;

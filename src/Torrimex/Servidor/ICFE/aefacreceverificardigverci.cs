@@ -108,7 +108,7 @@ namespace GeneXus.Programs
             AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrDocNro, 5, 1), ".")*6);
             AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrDocNro, 6, 1), ".")*3);
             AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrDocNro, 7, 1), ".")*4);
-            AV9cociente = (short)(NumberUtil.Int( (long)(AV15Suma/ (decimal)(10))));
+            AV9cociente = (short)(NumberUtil.Int( AV15Suma/ (decimal)(10)));
             AV13Resto = (short)(AV15Suma-AV9cociente*10);
             if ( AV13Resto == 0 )
             {
@@ -119,9 +119,9 @@ namespace GeneXus.Programs
                AV16Xdig = (short)(10-AV13Resto);
             }
             AV17Resultado = false;
-            if ( Convert.ToDecimal(AV16Xdig) == NumberUtil.Val( StringUtil.Substring( AV14StrDocNro, 8, 1), "."))
+            if ( AV16Xdig == NumberUtil.Val( StringUtil.Substring( AV14StrDocNro, 8, 1), "."))
             {
-               if ( ( NumberUtil.Val( StringUtil.Substring( AV10DocNro, 1, 8), ".") < Convert.ToDecimal(90000000)) && ( NumberUtil.Val( StringUtil.Substring( AV10DocNro, 1, 8), ".") != 0 ) )
+               if ( ( NumberUtil.Val( StringUtil.Substring( AV10DocNro, 1, 8), ".") < 90000000) && ( NumberUtil.Val( StringUtil.Substring( AV10DocNro, 1, 8), ".") != 0 ) )
                {
                   AV17Resultado = true;
                }

@@ -49,14 +49,14 @@ namespace GeneXus.Programs
          AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 9, 1), ".")*4);
          AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 10, 1), ".")*3);
          AV15Suma = (short)(AV15Suma+NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 11, 1), ".")*2);
-         AV9cociente = (short)(NumberUtil.Int( (long)(AV15Suma/ (decimal)(11))));
+         AV9cociente = (short)(NumberUtil.Int( AV15Suma/ (decimal)(11)));
          AV13Resto = (short)(AV15Suma-AV9cociente*11);
          AV16Xdig = (short)(11-AV13Resto);
          if ( AV16Xdig == 11 )
          {
             AV16Xdig = 0;
          }
-         if ( ( AV16Xdig != 10 ) && ( Convert.ToDecimal(AV16Xdig) == NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 12, 1), ".") ) )
+         if ( ( AV16Xdig != 10 ) && ( AV16Xdig == NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 12, 1), ".") ) )
          {
             AV17Resultado = true;
          }

@@ -74,7 +74,7 @@ namespace GeneXus.Programs
 
 		void executePrivate( )
 		{
-         AV9Varchar12 = StringUtil.Str( (decimal)(AV8numeric12), 12, 0);
+         AV9Varchar12 = StringUtil.Str( AV8numeric12, 12, 0);
          AV10cantCeros = (short)(12-StringUtil.Len( StringUtil.Trim( AV9Varchar12)));
          if ( AV10cantCeros > 0 )
          {
