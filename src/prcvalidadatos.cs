@@ -1311,7 +1311,7 @@ namespace GeneXus.Programs {
 				}
 				pr_default.close(6);
 				/* Exiting from a For First loop. */
-				if (true) break;
+				break;
 			}
 			pr_default.close(0);
 			cleanup();

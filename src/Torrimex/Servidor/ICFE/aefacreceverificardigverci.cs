@@ -78,14 +78,14 @@ namespace GeneXus.Programs
          if ( ! ( ( NumberUtil.Val( AV10DocNro, ".") <= NumberUtil.Val( "99999999", ".")) && ( NumberUtil.Val( AV10DocNro, ".") != 0 ) && ( StringUtil.Len( AV10DocNro) <= 8 ) && ( StringUtil.Len( AV10DocNro) >= 5 ) ) )
          {
             cleanup();
-            if (true) return;
+            return;
          }
          AV14StrDocNro = StringUtil.Substring( AV10DocNro, 1, 8);
          S1151 ();
          if ( returnInSub )
          {
             cleanup();
-            if (true) return;
+            return;
          }
          if ( AV17Resultado )
          {
@@ -144,7 +144,7 @@ namespace GeneXus.Programs
             {
                AV17Resultado = false;
                returnInSub = true;
-               if (true) return;
+               return;
             }
             AV11indice = (short)(AV11indice+1);
          }

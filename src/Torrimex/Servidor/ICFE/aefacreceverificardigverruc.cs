@@ -35,7 +35,7 @@ namespace GeneXus.Programs
          if ( AV8Ruc == 0 )
          {
             cleanup();
-            if (true) return;
+            return;
          }
          AV14StrRuc = new numerica12string(context ).executeUdp( AV8Ruc) ;
          AV15Suma = (short)(NumberUtil.Val( StringUtil.Substring( AV14StrRuc, 1, 1), ".")*4);

@@ -47,7 +47,7 @@ namespace GeneXus.Programs
             A3FECabId = P000H2_A3FECabId[0];
             AV14existe = true;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          cleanup();

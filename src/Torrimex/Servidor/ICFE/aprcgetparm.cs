@@ -90,7 +90,7 @@ namespace GeneXus.Programs
             AV12GXLvl1 = 1;
             AV9ParametroValor = A163ParametroValor;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          if ( AV12GXLvl1 == 0 )

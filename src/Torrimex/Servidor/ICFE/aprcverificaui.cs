@@ -44,7 +44,7 @@ namespace GeneXus.Programs
             A165ValorUIValor = P000I2_A165ValorUIValor[0];
             AV12valorUI = A165ValorUIValor;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          if ( AV9total > AV11topeUI*AV12valorUI )
