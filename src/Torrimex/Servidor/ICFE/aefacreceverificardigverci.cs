@@ -135,8 +135,8 @@ namespace GeneXus.Programs
          AV11indice = 1;
          while ( AV11indice <= StringUtil.Len( AV14StrDocNro) )
          {
-            AV8borrar = StringUtil.Substring( AV14StrDocNro, AV11indice, 1);
-            if ( ( StringUtil.StrCmp(AV8borrar, "0") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "1") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "2") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "3") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "4") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "5") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "6") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "7") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "8") == 0 ) || ( StringUtil.StrCmp(AV8borrar, "9") == 0 ) || ( StringUtil.StrCmp(AV8borrar, " ") == 0 ) )
+            AV8caracter = StringUtil.Substring( AV14StrDocNro, AV11indice, 1);
+            if ( ( StringUtil.StrCmp(AV8caracter, "0") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "1") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "2") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "3") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "4") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "5") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "6") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "7") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "8") == 0 ) || ( StringUtil.StrCmp(AV8caracter, "9") == 0 ) || ( StringUtil.StrCmp(AV8caracter, " ") == 0 ) )
             {
                AV17Resultado = true;
             }
@@ -167,7 +167,7 @@ namespace GeneXus.Programs
       public override void initialize( )
       {
          AV14StrDocNro = "";
-         AV8borrar = "";
+         AV8caracter = "";
          context.Gx_err = 0;
       }
 
@@ -178,7 +178,7 @@ namespace GeneXus.Programs
       private short AV11indice ;
       private string AV10DocNro ;
       private string AV14StrDocNro ;
-      private string AV8borrar ;
+      private string AV8caracter ;
       private bool AV17Resultado ;
       private bool returnInSub ;
       private bool aP1_Resultado ;
