@@ -421,40 +421,28 @@ namespace GeneXus.Programs {
 		private void executePrivate( )
 		{
 			AV10error = false;
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTNETOIVATASAMIN", out  GXt_char1) ;
 			AV42redFETotMntNetoIvaTasaMin = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTNETOIVATASABASICA", out  GXt_char1) ;
 			AV41redFETotMntNetoIvaTasaBasica = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTNOGRV", out  GXt_char1) ;
 			AV43redFETotMntNoGrv = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTEXPOYASIM", out  GXt_char1) ;
 			AV44redFETotMntExpoyAsim = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTIMPPERC", out  GXt_char1) ;
 			AV45redFETotMntImpuestoPerc = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTIVAENSUSP", out  GXt_char1) ;
 			AV46redFETotMntIVaenSusp = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOMNTNF", out  GXt_char1) ;
 			AV50redFETotMontoNF = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTNETOIVAOTRA", out  GXt_char1) ;
 			AV48redFETotMntNetoIVAOtra = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTIVATASAMIN", out  GXt_char1) ;
 			AV24redFETotMntIvaTasaMin = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTIVATASABASICA", out  GXt_char1) ;
 			AV25redFETotMntIvaTasaBasica = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEOTOTMNTTOTAL", out  GXt_char1) ;
 			AV31redFETOTMntTotal = NumberUtil.Val( GXt_char1, ".");
-			GXt_char1 = "";
 			new prcgetparm(context ).execute( "REDONDEODETMNTITEM", out  GXt_char1) ;
 			AV32redDetMntoItem = NumberUtil.Val( GXt_char1, ".");
 			/* Using cursor P001A2 */

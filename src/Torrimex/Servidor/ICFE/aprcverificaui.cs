@@ -33,7 +33,6 @@ namespace GeneXus.Programs
 		void executePrivate( )
 		{
          AV10supero = false;
-         GXt_char1 = "";
          new prcgetparm(context ).execute( "TOPEUI", out  GXt_char1) ;
          AV11topeUI = NumberUtil.Val( GXt_char1, ".");
          AV12valorUI = 0;
